@@ -95,6 +95,8 @@ public class AdsMainManagerController : MonoBehaviour
         is_mpbaner = false;
         is_facebookbaner = false;
         is_unitybanner = false;
+        IronSource.Agent.init();
+        IronSource.Agent.rewardedVideo.Rewarded += give_Reward;
     }
     /// <summary>
     /// Forwards the house-ad close button to crossbtn listeners with null sender and arguments.
