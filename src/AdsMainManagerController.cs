@@ -2108,9 +2108,8 @@ public class AdsMainManagerController : MonoBehaviour
                 }
 
                 MonoSingleton<Flurry>.Instance.LogEvent("RewardVideo StartApp");
-                // The StartApp branch does not return after showing. The ironSource and AppLovin
-                // checks below still run in the same call.
                 AdsStartappAdController.instance.show_rewardad();
+                return;
             }
             else
             {

@@ -157,6 +157,17 @@ public class BannerTests : AdsTest
 public class VideoTests : AdsTest
 {
     [Fact]
+    public void Rotation_shows_one_video_a_call_in_its_order()
+    {
+        Start("admob,fb,unityad,chartboost");
+        MelrovikAds.VideoAd_RoundRobin = true;
+        manager.loadReward_VideoAd();
+        manager.loadReward_VideoAd();
+        Assert.Equal(new[] { "ironsource", "startapp" }, Shown("rewarded video"));
+        Assert.Equal(2, Count("Manager Controller Give Reward."));
+    }
+
+    [Fact]
     public void removeall_rewardevent_drops_every_videocomplete_listener()
     {
         Start();
