@@ -984,6 +984,7 @@ public class AdsMainManagerController : MonoBehaviour
 
                     MonoSingleton<Flurry>.Instance.LogEvent("ADShow UnityAD");
                     AdsUnityAdsController.instance.show_interestAd();
+                    max_attempt = 0;
                     return;
                 }
                 else
@@ -1270,6 +1271,7 @@ public class AdsMainManagerController : MonoBehaviour
 
                     MonoSingleton<Flurry>.Instance.LogEvent("ADShow UnityAD");
                     AdsUnityAdsController.instance.show_interestAd();
+                    max_attempt = 0;
                     return;
                 }
                 else
