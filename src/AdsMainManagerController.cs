@@ -5,7 +5,6 @@ using PelderixAdSdk;
 using UnityEngine.Advertisements;
 using Facebook.Unity;
 using Analytics;
-using UnityEngine.SceneManagement;
 using StartApp;
 
 using HeyzapAds;
