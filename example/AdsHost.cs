@@ -1,4 +1,4 @@
-// The start: does the Unity engine's part for the ad scripts, and no more. It reads the ad
+// Example host: does the Unity engine's part for the ad scripts, and no more. It reads the ad
 // settings, wakes and starts the scripts on one GameObject as the engine does, listens to the
 // manager's events as the game's scenes do, then calls the manager's public methods named on the
 // command line (Name, or Name:argument), printing what a method returns.

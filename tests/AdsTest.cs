@@ -7,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Starts the scripts from a fresh setup of the start, with the sample settings and ADS_NOFILL
+/// Starts the scripts from a fresh setup of the example host, with the sample settings and ADS_NOFILL
 /// given, and reads what the stand-ins print.
 /// </summary>
 public abstract class AdsTest : IDisposable

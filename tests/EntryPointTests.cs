@@ -1,8 +1,8 @@
 using System;
 using Xunit;
 
-/// <summary>One short test a job, run as the start joins the scripts.</summary>
-public class JobTests : AdsTest
+/// <summary>One test for each entry point the scenes call, through the example host.</summary>
+public class EntryPointTests : AdsTest
 {
     [Fact]
     public void Banner_shows_the_first_ready_network_of_placement_3_and_hide_Banner_hides_it()
